@@ -44,8 +44,8 @@ namespace DrataNo.Tests
         [Fact]
         public void DroppedFolderRunsThroughToResultsWindow()
         {
-            string name = "dr %op " + Guid.NewGuid().ToString("N");
-            string folder = Path.Combine(Path.GetTempPath(), name);
+            string id = Guid.NewGuid().ToString("N");
+            string folder = Path.Combine(Path.GetTempPath(), "dr %op " + id);
             Directory.CreateDirectory(folder);
             foreach (var file in new[] { "a.png", "b.png" })
             {
@@ -59,7 +59,7 @@ namespace DrataNo.Tests
                 var dragndrop = Get<Panel>(form, "dragndrop");
                 Call(dragndrop, "OnDragDrop", Drag(folder));
                 Assert.Equal(folder, form.path);
-                Assert.Equal(new[] { @"selrevex\scripts\python.exe noname.py model.pb """ + Path.GetTempPath() + "dr %%op " + name.Substring(7) + "\"" },
+                Assert.Equal(new[] { @"selrevex\scripts\python.exe noname.py model.pb """ + Path.GetTempPath() + "dr %%op " + id + "\"" },
                     File.ReadAllLines("coms.bat"));
                 Assert.True(Get<ProgressBar>(form, "progressBar1").Visible);
                 Assert.False(dragndrop.Visible);
