@@ -46,6 +46,7 @@ namespace DrataNo
             g.DrawLine(p, new Point(965, 645), new Point(143, 645));
             g.DrawLine(p, new Point(143, 645), new Point(143, 119));
             g.Dispose();
+            p.Dispose();
         }
 
         private void dragndrop_DragLeave(object sender, EventArgs e)
@@ -63,6 +64,7 @@ namespace DrataNo
             g.DrawLine(p, new Point(965, 645), new Point(143, 645));
             g.DrawLine(p, new Point(143, 645), new Point(143, 119));
             g.Dispose();
+            p.Dispose();
         }
 
         private void dragndrop_DragDrop(object sender, DragEventArgs e)
@@ -81,6 +83,7 @@ namespace DrataNo
             g.DrawLine(p, new Point(965, 645), new Point(143, 645));
             g.DrawLine(p, new Point(143, 645), new Point(143, 119));
             g.Dispose();
+            p.Dispose();
 
             Console.WriteLine(Data[0]);
             // Only the first dropped item is used, and it is not checked to be a folder.
@@ -110,17 +113,25 @@ namespace DrataNo
         private void OnTimerEvent(object sender, EventArgs e)
         {
             // progress.txt is read from the working directory every two seconds. Line one is the
-            // percent and line two the elapsed seconds. A missing file or a non-numeric line
-            // throws here on the UI thread.
-            StreamReader stream = new StreamReader("progress.txt");
-            string s1 = stream.ReadLine();
-            string s2 = stream.ReadLine();
-            stream.Close();
-            progressBar1.Value = Convert.ToInt32(s1);
-            // Remaining minutes = elapsed / fraction done − elapsed, with s2 as elapsed seconds.
-            // Example: s2 = 600, s1 = 25 gives 10/0.25 − 10 = 30. The 0.0001 keeps the division
-            // defined when s1 is "0".
-            label3.Text =   s1 + " % (осталось примерно минут: " + Convert.ToString(Math.Round((Convert.ToDecimal(s2) / 60 / (Convert.ToDecimal(s1) + 0.0001M) * 100) - (Convert.ToDecimal(s2) / 60))) + ")";
+            // percent and line two the elapsed seconds. A tick that finds the file not yet written,
+            // or caught mid-write, is skipped and the next tick reads it again.
+            string s1, s2;
+            try
+            {
+                StreamReader stream = new StreamReader("progress.txt");
+                s1 = stream.ReadLine();
+                s2 = stream.ReadLine();
+                stream.Close();
+                progressBar1.Value = Convert.ToInt32(s1);
+                // Remaining minutes = elapsed / fraction done − elapsed, with s2 as elapsed seconds.
+                // Example: s2 = 600, s1 = 25 gives 10/0.25 − 10 = 30. The 0.0001 keeps the division
+                // defined when s1 is "0".
+                label3.Text =   s1 + " % (осталось примерно минут: " + Convert.ToString(Math.Round((Convert.ToDecimal(s2) / 60 / (Convert.ToDecimal(s1) + 0.0001M) * 100) - (Convert.ToDecimal(s2) / 60))) + ")";
+            }
+            catch (Exception ex) when (ex is IOException || ex is FormatException)
+            {
+                return;
+            }
 
             // Compared as text, so only an exact "100" with no spaces opens the results window. A
             // file that ends at "99" keeps the timer polling forever.
@@ -146,6 +157,8 @@ namespace DrataNo
             // keep a folder with spaces as one argument.
             batcommands[0] = @"selrevex\scripts\python.exe noname.py model.pb " + "\"" + path.Replace("%", "%%") + "\"";
             System.IO.File.WriteAllLines("coms.bat", batcommands);
+            // An earlier run's progress.txt at 100 would open the results window on the first tick.
+            System.IO.File.Delete("progress.txt");
             Process prcs = new Process();
             prcs.StartInfo.FileName = "coms.bat";
             prcs.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;

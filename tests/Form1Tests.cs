@@ -52,12 +52,13 @@ namespace DrataNo.Tests
                 using (var image = new Bitmap(1, 1))
                     image.Save(Path.Combine(folder, file), ImageFormat.Png);
             }
-            File.Delete("progress.txt");
+            File.WriteAllLines("progress.txt", new[] { "100", "5" }); // left by an earlier run
             using (var form = new Form1())
             {
                 form.Show();
                 var dragndrop = Get<Panel>(form, "dragndrop");
                 Call(dragndrop, "OnDragDrop", Drag(folder));
+                Assert.False(File.Exists("progress.txt") && File.ReadAllLines("progress.txt")[0] == "100", "the earlier run's 100 was kept");
                 Assert.Equal(folder, form.path);
                 Assert.Equal(new[] { @"selrevex\scripts\python.exe noname.py model.pb """ + Path.GetTempPath() + "dr %%op " + id + "\"" },
                     File.ReadAllLines("coms.bat"));
@@ -88,9 +89,12 @@ namespace DrataNo.Tests
         [Fact]
         public void TickBeforeTheEndShowsPercentAndMinutesLeft()
         {
-            File.WriteAllLines("progress.txt", new[] { "25", "600" });
+            File.Delete("progress.txt");
             using (var form = new Form1())
             {
+                // The first tick may come before the script has written progress.txt.
+                Call(form, "OnTimerEvent", form, EventArgs.Empty);
+                File.WriteAllLines("progress.txt", new[] { "25", "600" });
                 Call(form, "OnTimerEvent", form, EventArgs.Empty);
                 Assert.Equal(25, Get<ProgressBar>(form, "progressBar1").Value);
                 Assert.Equal("25 % (осталось примерно минут: 30)", Get<Label>(form, "label3").Text);
