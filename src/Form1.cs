@@ -138,7 +138,7 @@ namespace DrataNo
             if (s1 == "100")
             {
                 Main newmain = new Main();
-                newmain.path_0 = path;
+                newmain.path = path;
                 newmain.Show();
                 this.Hide();
                 timer1.Enabled = false;

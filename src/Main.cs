@@ -14,11 +14,11 @@ namespace DrataNo
             FormClosed += new System.Windows.Forms.FormClosedEventHandler(Main_FormClosed);
         }
 
-        public string path_0;
+        public string path;
 
         private void Main_Load(object sender, EventArgs e)
         {
-            foreach (var file in Directory.GetFiles(path_0))
+            foreach (var file in Directory.GetFiles(path))
             {
                 listBox1.Items.Add(Path.GetFileName(file));
             }
@@ -26,7 +26,7 @@ namespace DrataNo
 
         private void listBox1_SelectedIndexChanged(object sender, EventArgs e)
         {
-            pictureBox1.ImageLocation = Path.Combine(path_0, (string)listBox1.SelectedItem);
+            pictureBox1.ImageLocation = Path.Combine(path, (string)listBox1.SelectedItem);
         }
 
         private void Main_FormClosed(object sender, FormClosedEventArgs e)

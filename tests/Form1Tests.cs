@@ -75,7 +75,7 @@ namespace DrataNo.Tests
 
                 using (var main = Application.OpenForms.OfType<Main>().Single())
                 {
-                    Assert.Equal(folder, main.path_0);
+                    Assert.Equal(folder, main.path);
                     var list = Get<ListBox>(main, "listBox1");
                     Assert.Equal(new[] { "a.png", "b.png" }, list.Items.Cast<string>());
                     Assert.False(form.Visible);
