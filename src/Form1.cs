@@ -115,18 +115,18 @@ namespace DrataNo
             // progress.txt is read from the working directory every two seconds. Line one is the
             // percent and line two the elapsed seconds. A tick that finds the file not yet written,
             // or caught mid-write, is skipped and the next tick reads it again.
-            string s1, s2;
+            string percent, seconds;
             try
             {
                 StreamReader stream = new StreamReader("progress.txt");
-                s1 = stream.ReadLine();
-                s2 = stream.ReadLine();
+                percent = stream.ReadLine();
+                seconds = stream.ReadLine();
                 stream.Close();
-                progressBar1.Value = Convert.ToInt32(s1);
-                // Remaining minutes = elapsed / fraction done − elapsed, with s2 as elapsed seconds.
-                // Example: s2 = 600, s1 = 25 gives 10/0.25 − 10 = 30. The 0.0001 keeps the division
-                // defined when s1 is "0".
-                label3.Text =   s1 + " % (осталось примерно минут: " + Convert.ToString(Math.Round((Convert.ToDecimal(s2) / 60 / (Convert.ToDecimal(s1) + 0.0001M) * 100) - (Convert.ToDecimal(s2) / 60))) + ")";
+                progressBar1.Value = Convert.ToInt32(percent);
+                // Remaining minutes = elapsed / fraction done − elapsed. Example: seconds = 600,
+                // percent = 25 gives 10/0.25 − 10 = 30. The 0.0001 keeps the division defined when
+                // percent is "0".
+                label3.Text =   percent + " % (осталось примерно минут: " + Convert.ToString(Math.Round((Convert.ToDecimal(seconds) / 60 / (Convert.ToDecimal(percent) + 0.0001M) * 100) - (Convert.ToDecimal(seconds) / 60))) + ")";
             }
             catch (Exception ex) when (ex is IOException || ex is FormatException)
             {
@@ -135,7 +135,7 @@ namespace DrataNo
 
             // Compared as text, so only an exact "100" with no spaces opens the results window. A
             // file that ends at "99" keeps the timer polling forever.
-            if (s1 == "100")
+            if (percent == "100")
             {
                 Main newmain = new Main();
                 newmain.path = path;
