@@ -71,9 +71,9 @@ namespace DrataNo
         {
             string[] Data = (string[])e.Data.GetData(DataFormats.FileDrop);
 
-            foreach (var lo in Data)
+            foreach (var item in Data)
             {
-                Console.WriteLine(lo);
+                Console.WriteLine(item);
             }
             Graphics g = this.CreateGraphics();
             Pen p = new Pen(Brushes.White, 7);
